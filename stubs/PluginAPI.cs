@@ -43,9 +43,10 @@ namespace com.tomato.plugins
         //播放原生广告
         public static void playNative(int pos, int x, int y, int width, int height, AndroidJavaProxy cb)
         {
-            nativeShown |= ads.Contains(pos);
+            bool loaded = ads.Contains(pos);
+            nativeShown |= loaded;
             nativeRect = new int[] { x, y, width, height };
-            cb.Invoke("OnResult", new object[] { ads.Contains(pos) });
+            cb.Invoke("OnResult", new object[] { loaded });
         }
 
         public static void hideNative()
